@@ -13,7 +13,7 @@ namespace Markdown.Helpers
     [ContentProperty(nameof(Text))]
     public class TranslateExtension : IMarkupExtension
     {
-        const string ResourceId = "Markdown.Resx";
+        const string ResourceId = "Markdown.Resx.AppResources";
 
         /// <summary>
         /// Created on first use and shared by all instances, so the resources are loaded only once.
