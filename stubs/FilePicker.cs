@@ -1,4 +1,4 @@
-// Stand-in for Xam.Plugin.FilePicker: reads a path from the console instead of the phone's file browser.
+// Stand-in for Xam.Plugin.FilePicker: reads a path from the console in place of the file browser.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -23,13 +23,8 @@ namespace Plugin.FilePicker
         {
             Console.WriteLine("Path:");
             var path = Console.ReadLine();
-            // An empty line cancels the pick, as closing the file browser would.
-            if (string.IsNullOrEmpty(path))
-            {
-                return Task.FromResult<FileData>(null);
-            }
-
-            return Task.FromResult(new FileData { FileName = Path.GetFileName(path), FilePath = path });
+            // An empty line cancels.
+            return Task.FromResult(string.IsNullOrEmpty(path) ? null : new FileData { FileName = Path.GetFileName(path), FilePath = path });
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Acr.UserDialogs: shows the dialogs on the console instead of the phone's screen.
+// Stand-in for Acr.UserDialogs: shows the dialogs on the console.
 using System;
 using System.Threading.Tasks;
 
