@@ -32,7 +32,7 @@ namespace Markdown.ViewModels
             SaveCommand = new Command(async () => await Save());
         }
 
-       public ICommand SaveCommand { get; private set; }
+        public ICommand SaveCommand { get; private set; }
 
         public string Content
         {
@@ -44,7 +44,7 @@ namespace Markdown.ViewModels
                 SetProperty(ref _content, value);
                 Formatted = new HtmlWebViewSource
                 {
-                    Html =  CommonMarkConverter.Convert(value)
+                    Html = CommonMarkConverter.Convert(value)
                 };
             }
         }
